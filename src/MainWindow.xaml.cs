@@ -32,15 +32,14 @@ namespace InitFileConvert
         /// </summary>
         private void InitFileConvert()
         {
-            String FilePath = @"..\rData\Init.CLD";
+            String FilePath = AppDomain.CurrentDomain.BaseDirectory + @"..\rData\Init.CLD";
             if (File.Exists(FilePath))
             {
                 Encoding UTF8 = Encoding.UTF8;
                 Encoding SJIS = Encoding.GetEncoding("Shift_JIS");
 
-                // The source path resolves against the working directory, but this output path
-                // resolves against the executable's folder. Characters with no Shift_JIS form are
-                // written with the encoding's default replacement.
+                // Both paths resolve against the executable's folder. Characters with no Shift_JIS
+                // form are written with the encoding's default replacement.
                 using (StreamWriter writer = new StreamWriter((AppDomain.CurrentDomain.BaseDirectory + @"..\rData\Init-Dest.CLD"), false, Encoding.GetEncoding("Shift_JIS")))
                 {
                     using (StreamReader reader = new StreamReader(FilePath, UTF8))
