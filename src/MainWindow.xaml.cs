@@ -40,7 +40,7 @@ namespace InitFileConvert
 
                 // Both paths resolve against the executable's folder. Characters with no Shift_JIS
                 // form are written with the encoding's default replacement.
-                using (StreamWriter writer = new StreamWriter((AppDomain.CurrentDomain.BaseDirectory + @"..\rData\Init-Dest.CLD"), false, Encoding.GetEncoding("Shift_JIS")))
+                using (StreamWriter writer = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"..\rData\Init-Dest.CLD", false, SJIS))
                 {
                     using (StreamReader reader = new StreamReader(FilePath, UTF8))
                     {
